@@ -41,10 +41,10 @@ namespace SubtiitriteHelindaja
             m_Protsess.StartInfo.WorkingDirectory = strKatalog;
             m_Protsess.StartInfo.CreateNoWindow = true;
 
+            m_bOnMängib = true;
+
             Thread audio = new Thread(new ThreadStart(UuendaPositsioonThreadProc));
             audio.Start();
-
-            m_bOnMängib = true;
         }
         /// <summary>
         /// Each block is read as sequence number, time line, then text lines, ended by an empty

@@ -48,11 +48,11 @@ namespace SubtiitriteHelindajaInstall {
             string strInstallKaust = Directory.GetCurrentDirectory();
             string strFestivalSihtkaust = Environment.GetFolderPath( Environment.SpecialFolder.System );
             // Unlike the default target, this cut drops the backslash, giving "C:", so the engine
-            // folder lands at "C:\festival".
-            strFestivalSihtkaust = strFestivalSihtkaust.Substring( 0, strFestivalSihtkaust.IndexOf( "\\" ) );
+            // folder lands at "C:\festival"; an empty system folder (Mono) gives "\festival".
+            strFestivalSihtkaust = strFestivalSihtkaust.Substring( 0, strFestivalSihtkaust.IndexOf( "\\" ) + 1 ).TrimEnd( '\\' );
 
+            TeadeRaam oTR = new TeadeRaam();
             try {
-                TeadeRaam oTR = new TeadeRaam();
                 oTR.Show();
                 // Update forces the notice to paint now, because the copy below blocks the UI
                 // thread and no messages are pumped until it ends.
@@ -65,8 +65,8 @@ namespace SubtiitriteHelindajaInstall {
                 MessageBox.Show( "Programm on paigaldatud!" );
                 this.Close();
             } catch ( Exception err ) {
-                // On failure the wait notice is left open and the files copied so far stay in
-                // place.
+                // On failure the wait notice is closed and the files copied so far stay in place.
+                oTR.Close();
                 MessageBox.Show( err.Message );
             }
         }
