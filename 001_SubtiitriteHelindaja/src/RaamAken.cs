@@ -68,6 +68,7 @@ namespace SubtiitriteHelindaja
             {
                 this.VideoFailBoks.Text = open.FileName;
             }
+            open.Dispose();
         }
         private void Sirvi2Nupp_Click(object sender, EventArgs e)
         {
@@ -78,6 +79,7 @@ namespace SubtiitriteHelindaja
             {
                 this.SubtiitriteFailBoks.Text = open.FileName;
             }
+            open.Dispose();
         }
     }
 }

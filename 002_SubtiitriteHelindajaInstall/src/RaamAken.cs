@@ -30,6 +30,7 @@ namespace SubtiitriteHelindajaInstall {
                 // yields "D:\Apps\SubtiitriteHelindaja\".
                 SihtkaustBoks.Text += "\\SubtiitriteHelindaja\\";
             }
+            oFBD.Dispose();
         }
 
         private void RaamAken_Load(object sender, EventArgs e) {
