@@ -63,13 +63,13 @@ namespace SubtiitriteHelindaja
                 int iJrkNr = 1;
                 int iIndex = 0;
 
-                foreach (string current in arrRead)
+                foreach (string strRida in arrRead)
                 {
                     iIndex++;
                     switch (iIndex)
                     {
                         case 1:
-                            if (iJrkNr != int.Parse(current))
+                            if (iJrkNr != int.Parse(strRida))
                             {
                                 MessageBox.Show("Subtiitrite fail vigane.");
                                 return;
@@ -77,28 +77,27 @@ namespace SubtiitriteHelindaja
 
                             break;
                         case 2:
-                            string text = current;
                             // Times must be separated by " --> "; anything TimeSpan.Parse rejects
                             // lands in the catch and ends reading.
-                            string timeSpanString = text.Substring(0, text.IndexOf(" --> "));
-                            string timeSpanString2 = text.Substring(text.IndexOf(" --> ") + 5);
-                            tmAlgusAeg = TimeSpan.Parse(timeSpanString);
-                            tmLoppAeg = TimeSpan.Parse(timeSpanString2);
+                            string strAlgusAeg = strRida.Substring(0, strRida.IndexOf(" --> "));
+                            string strLoppAeg = strRida.Substring(strRida.IndexOf(" --> ") + 5);
+                            tmAlgusAeg = TimeSpan.Parse(strAlgusAeg);
+                            tmLoppAeg = TimeSpan.Parse(strLoppAeg);
                             break;
                         default:
-                            strTekst += EemaldaVorming(current);
+                            strTekst += EemaldaVorming(strRida);
                             strTekst += " ";
                             break;
                     }
 
-                    if (current == "")
+                    if (strRida == "")
                     {
-                        SUB cSubtitrid = new SUB();
-                        cSubtitrid.m_tmAlgusAeg = tmAlgusAeg;
-                        cSubtitrid.m_tmLoppAeg = tmLoppAeg;
-                        cSubtitrid.m_strTekst = strTekst;
+                        SUB cSubtiiter = new SUB();
+                        cSubtiiter.m_tmAlgusAeg = tmAlgusAeg;
+                        cSubtiiter.m_tmLoppAeg = tmLoppAeg;
+                        cSubtiiter.m_strTekst = strTekst;
 
-                        m_arrSUB.Add(cSubtitrid);
+                        m_arrSUB.Add(cSubtiiter);
 
                         tmAlgusAeg = TimeSpan.Zero;
                         tmLoppAeg = TimeSpan.Zero;
@@ -112,12 +111,12 @@ namespace SubtiitriteHelindaja
                 // read.
                 if (iIndex > 1)
                 {
-                    SUB cSubtitrid = new SUB();
-                    cSubtitrid.m_tmAlgusAeg = tmAlgusAeg;
-                    cSubtitrid.m_tmLoppAeg = tmLoppAeg;
-                    cSubtitrid.m_strTekst = strTekst;
+                    SUB cSubtiiter = new SUB();
+                    cSubtiiter.m_tmAlgusAeg = tmAlgusAeg;
+                    cSubtiiter.m_tmLoppAeg = tmLoppAeg;
+                    cSubtiiter.m_strTekst = strTekst;
 
-                    m_arrSUB.Add(cSubtitrid);
+                    m_arrSUB.Add(cSubtiiter);
                 }
             }
             catch
@@ -182,21 +181,20 @@ namespace SubtiitriteHelindaja
         {
             for (int i = 0; i < m_arrSUB.Count; i++)
 			{
-			    SUB current = m_arrSUB[i];
-                if (!current.m_bMangitud)
+			    SUB cSubtiiter = m_arrSUB[i];
+                if (!cSubtiiter.m_bMangitud)
                 {
                     // Both bounds are inclusive and in milliseconds; a cue from 00:00:01,000 to
                     // 00:00:03,500 fires for any adjusted position from 1000 to 3500.
-                    if (current.m_tmAlgusAeg.TotalMilliseconds <= m_dPositsioon
-                        && current.m_tmLoppAeg.TotalMilliseconds >= m_dPositsioon)
+                    if (cSubtiiter.m_tmAlgusAeg.TotalMilliseconds <= m_dPositsioon
+                        && cSubtiiter.m_tmLoppAeg.TotalMilliseconds >= m_dPositsioon)
                     {
                         // Marked before speaking so later passes skip this cue, even when the
                         // speech file cannot be written below.
-                        current.m_bMangitud = true;
+                        cSubtiiter.m_bMangitud = true;
 
                         string strKatalog = Directory.GetCurrentDirectory();
-                        bool bTulemus = KasFailLukus(new FileInfo(strKatalog + @"\haal.txt"), current.m_strTekst);
-                        if (bTulemus == true)
+                        if (KasFailLukus(new FileInfo(strKatalog + @"\haal.txt"), cSubtiiter.m_strTekst))
                         {
                             break;
                         }
@@ -205,7 +203,7 @@ namespace SubtiitriteHelindaja
                         // Output is read to the end before WaitForExit, so this thread blocks
                         // until the whole cue has been spoken and no later cue is checked
                         // meanwhile.
-                        string strRead = m_Protsess.StandardOutput.ReadToEnd();
+                        m_Protsess.StandardOutput.ReadToEnd();
                         m_Protsess.WaitForExit();
 
                         // Only one cue is spoken per pass.
