@@ -25,7 +25,7 @@ namespace SubtiitriteHelindaja
             this.Pealdis3 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.LiugurRiba = new System.Windows.Forms.TrackBar();
-            this.Pealdid4 = new System.Windows.Forms.Label();
+            this.Pealdis4 = new System.Windows.Forms.Label();
             this.Pealdis5 = new System.Windows.Forms.Label();
             this.SulgeNupp = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.LiugurRiba)).BeginInit();
@@ -122,14 +122,14 @@ namespace SubtiitriteHelindaja
             this.LiugurRiba.Size = new System.Drawing.Size(183, 45);
             this.LiugurRiba.TabIndex = 9;
             // 
-            // Pealdid4
+            // Pealdis4
             // 
-            this.Pealdid4.AutoSize = true;
-            this.Pealdid4.Location = new System.Drawing.Point(77, 341);
-            this.Pealdid4.Name = "Pealdid4";
-            this.Pealdid4.Size = new System.Drawing.Size(29, 16);
-            this.Pealdid4.TabIndex = 10;
-            this.Pealdid4.Text = "-5 s";
+            this.Pealdis4.AutoSize = true;
+            this.Pealdis4.Location = new System.Drawing.Point(77, 341);
+            this.Pealdis4.Name = "Pealdis4";
+            this.Pealdis4.Size = new System.Drawing.Size(29, 16);
+            this.Pealdis4.TabIndex = 10;
+            this.Pealdis4.Text = "-5 s";
             // 
             // Pealdis5
             // 
@@ -157,7 +157,7 @@ namespace SubtiitriteHelindaja
             this.ClientSize = new System.Drawing.Size(354, 461);
             this.Controls.Add(this.SulgeNupp);
             this.Controls.Add(this.Pealdis5);
-            this.Controls.Add(this.Pealdid4);
+            this.Controls.Add(this.Pealdis4);
             this.Controls.Add(this.LiugurRiba);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.Pealdis3);

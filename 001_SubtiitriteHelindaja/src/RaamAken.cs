@@ -14,7 +14,7 @@ namespace SubtiitriteHelindaja
         Button Sirvi2Nupp;
         Label Pealdis3;
         Label label1;
-        Label Pealdid4;
+        Label Pealdis4;
         Label Pealdis5;
         Button SulgeNupp;
         public TrackBar LiugurRiba;
