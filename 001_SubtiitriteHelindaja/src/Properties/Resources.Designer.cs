@@ -1,6 +1,6 @@
 namespace SubtiitriteHelindaja.Properties {
     /// <summary>
-    ///   Sidumist tüübiga for strongly typed resources.
+    ///   Tugevalt tüübitud ressursiklass lokaliseeritud stringide jms otsimiseks.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -30,9 +30,8 @@ namespace SubtiitriteHelindaja.Properties {
         }
         
         /// <summary>
-        ///   Tagastab vahemälus oleva ResourceManager eksemplari seidmega.
-        ///   Sellest identsed tagastatavad kõik tugevalt tippe sisaldavad ressursid seda to
-        ///   Praeguste lõime CurrentUICulture atribuut.
+        ///   Tühistab praeguse lõime CurrentUICulture atribuudi kõigi selle tugevalt tüübitud
+        ///   ressursiklassi kaudu tehtavate ressursiotsingute jaoks.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Globalization.CultureInfo Culture {
